@@ -1,3 +1,7 @@
+using Newtonsoft.Json;
+using Obsalin.Shared;
+using Sunny.UI;
+using System.Windows.Forms;
 using System;
 using System.Collections.Generic;
 
@@ -210,7 +214,7 @@ namespace Obsalin
 
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var arr = FilterPhoneInitial.Text.Split("，", StringSplitOptions.None);
+                        var arr = FilterPhoneInitial.Text.Split(new[] { "，" }, StringSplitOptions.None);
                         var list = new List<string>();
                         foreach (var v in arr)
                             list.Add(str + v + " ");

@@ -8,7 +8,6 @@ using Microsoft.Web.WebView2.Core;
 using Obsalin.Shared;
 using Sunny.UI;
 using System.Net.Http.Headers;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
 using Microsoft.Web.WebView2.WinForms;
 
 namespace Obsalin
