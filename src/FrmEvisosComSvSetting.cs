@@ -127,7 +127,7 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);               
                 Session.Cfg.FilterUrls = FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
@@ -183,7 +183,7 @@ namespace Obsalin
             IsSaveOnlyHasPhone.Text = Tran.IsSaveOnlyHasPhone;
 
             LblInterval.Text = Tran.Interval;
-            LblIntervalList.Text = Tran.GetDetail;
+            LblIntervalList.Text = Tran.GetList;
             LblIntervalNextPage.Text = Tran.NextPage; 
             LblIntervalDetail.Text = Tran.GetDetail;
 
