@@ -128,6 +128,9 @@ public class SettingsTests : IDisposable
 
         Assert.Equal("7，8", Cfg.FilterPhoneInitial);
         Assert.Equal("7 ，8 \r\n" + UiTexts.Current.PhoneInitial, Text("FilterPhoneInitialInfo"));
+
+        Type("FilterPhoneInitial", "7，8，9");
+        Assert.Equal("7 ，8 ，9 \r\n" + UiTexts.Current.PhoneInitial, Text("FilterPhoneInitialInfo"));
     }
 
     [Fact]
