@@ -66,7 +66,7 @@ namespace Obsalin
             Tab1.BringToFront();
 
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
-            Load += FrmInstagramSetting_Load;
+            Load += FrmEvisosComSvSetting_Load;
             BtnReset.Click += BtnReset_Click;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
             btnOK.Click += btnOK_Click;

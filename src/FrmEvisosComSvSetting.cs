@@ -14,7 +14,7 @@ namespace Obsalin
     {
         private AppSession Session;
 
-        private bool SdhInit = false;
+        private bool IsLoaded = false;
 
         private System.ComponentModel.IContainer components = null;
         private Sunny.UI.UITabControl Tab1;
@@ -76,13 +76,13 @@ namespace Obsalin
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
             Session.Cfg.PhoneFormat = PhoneFormat.Text;
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsLoaded) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmEvisosComSvSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
-            this.SdhInit = true;
+            this.IsLoaded = true;
             SetFilterPhoneInitial();
         }
 
@@ -137,7 +137,7 @@ namespace Obsalin
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsLoaded) SetFilterPhoneInitial();
         }
 
         /// <summary>
