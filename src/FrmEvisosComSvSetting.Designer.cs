@@ -29,19 +29,19 @@ namespace Obsalin
 
             LblIntervalList = new UILabel { Name = "LblIntervalList", Location = new Point(30, 298), AutoSize = true };
             IntervalListMin = new UITextBox { Name = "IntervalListMin", Location = new Point(170, 295), Size = new Size(60, 23) };
-            uiLabel11 = new UILabel { Name = "uiLabel11", Location = new Point(237, 298), AutoSize = true, Text = "~" };
+            LblIntervalListTo = new UILabel { Name = "LblIntervalListTo", Location = new Point(237, 298), AutoSize = true, Text = "~" };
             IntervalListMax = new UITextBox { Name = "IntervalListMax", Location = new Point(255, 295), Size = new Size(60, 23) };
             LblSecond1 = new UILabel { Name = "LblSecond1", Location = new Point(325, 298), AutoSize = true };
 
             LblIntervalNextPage = new UILabel { Name = "LblIntervalNextPage", Location = new Point(30, 328), AutoSize = true };
             IntervalNextPageMin = new UITextBox { Name = "IntervalNextPageMin", Location = new Point(170, 325), Size = new Size(60, 23) };
-            uiLabel7 = new UILabel { Name = "uiLabel7", Location = new Point(237, 328), AutoSize = true, Text = "~" };
+            LblIntervalNextPageTo = new UILabel { Name = "LblIntervalNextPageTo", Location = new Point(237, 328), AutoSize = true, Text = "~" };
             IntervalNextPageMax = new UITextBox { Name = "IntervalNextPageMax", Location = new Point(255, 325), Size = new Size(60, 23) };
             LblSecond2 = new UILabel { Name = "LblSecond2", Location = new Point(325, 328), AutoSize = true };
 
             LblIntervalDetail = new UILabel { Name = "LblIntervalDetail", Location = new Point(30, 358), AutoSize = true };
             IntervalDetailMin = new UITextBox { Name = "IntervalDetailMin", Location = new Point(170, 355), Size = new Size(60, 23) };
-            uiLabel1 = new UILabel { Name = "uiLabel1", Location = new Point(237, 358), AutoSize = true, Text = "~" };
+            LblIntervalDetailTo = new UILabel { Name = "LblIntervalDetailTo", Location = new Point(237, 358), AutoSize = true, Text = "~" };
             IntervalDetailMax = new UITextBox { Name = "IntervalDetailMax", Location = new Point(255, 355), Size = new Size(60, 23) };
             LblSecond3 = new UILabel { Name = "LblSecond3", Location = new Point(325, 358), AutoSize = true };
 
@@ -53,9 +53,9 @@ namespace Obsalin
             TabOptions.Controls.AddRange(new Control[] {
                 LblLogin, LblUsername, Username, LblPassword, Password, LblOptions, IsSaveOnlyHasPhone,
                 LblPhoneFormat, PhoneFormat, LblFilterPhoneInitial, FilterPhoneInitial, FilterPhoneInitialInfo, LblInterval,
-                LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1,
-                LblIntervalNextPage, IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2,
-                LblIntervalDetail, IntervalDetailMin, uiLabel1, IntervalDetailMax, LblSecond3,
+                LblIntervalList, IntervalListMin, LblIntervalListTo, IntervalListMax, LblSecond1,
+                LblIntervalNextPage, IntervalNextPageMin, LblIntervalNextPageTo, IntervalNextPageMax, LblSecond2,
+                LblIntervalDetail, IntervalDetailMin, LblIntervalDetailTo, IntervalDetailMax, LblSecond3,
                 BtnReset });
             TabFilters.Controls.AddRange(new Control[] { LblFilterUrls, FilterUrls });
             Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
