@@ -14,28 +14,28 @@ namespace Obsalin
         /// Backing fields are hidden from the debugger, so inspect the properties instead.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string ra;
+        private string _pincode;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rb;
+        private string _addressLine1;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rc;
+        private string _addressLine2;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rd;
+        private string _locality;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string re;
+        private string _city;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rf;
+        private string _state;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rg;
+        private string _latitude;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rh;
+        private string _longitude;
 
         /// <summary>
         /// Kept as a string, so leading zeros survive; nothing here checks its format.
@@ -44,11 +44,11 @@ namespace Obsalin
         {
             get
             {
-                return ra;
+                return _pincode;
             }
             set
             {
-                ra = value;
+                _pincode = value;
             }
         }
 
@@ -56,11 +56,11 @@ namespace Obsalin
         {
             get
             {
-                return rb;
+                return _addressLine1;
             }
             set
             {
-                rb = value;
+                _addressLine1 = value;
             }
         }
 
@@ -68,11 +68,11 @@ namespace Obsalin
         {
             get
             {
-                return rc;
+                return _addressLine2;
             }
             set
             {
-                rc = value;
+                _addressLine2 = value;
             }
         }
 
@@ -80,11 +80,11 @@ namespace Obsalin
         {
             get
             {
-                return rd;
+                return _locality;
             }
             set
             {
-                rd = value;
+                _locality = value;
             }
         }
 
@@ -92,11 +92,11 @@ namespace Obsalin
         {
             get
             {
-                return re;
+                return _city;
             }
             set
             {
-                re = value;
+                _city = value;
             }
         }
 
@@ -104,11 +104,11 @@ namespace Obsalin
         {
             get
             {
-                return rf;
+                return _state;
             }
             set
             {
-                rf = value;
+                _state = value;
             }
         }
 
@@ -120,11 +120,11 @@ namespace Obsalin
         {
             get
             {
-                return rg;
+                return _latitude;
             }
             set
             {
-                rg = value;
+                _latitude = value;
             }
         }
 
@@ -132,11 +132,11 @@ namespace Obsalin
         {
             get
             {
-                return rh;
+                return _longitude;
             }
             set
             {
-                rh = value;
+                _longitude = value;
             }
         }
     }

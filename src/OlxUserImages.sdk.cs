@@ -13,16 +13,16 @@ namespace Obsalin
         /// Backing fields are hidden from the debugger, so inspect the properties instead.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string qw;
+        private string _externalId;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int qx;
+        private int _height;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private long qy;
+        private long _id;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string qz;
+        private string _url;
 
         /// <summary>
         /// Accessors only store and return; no checks, so null and empty values pass through.
@@ -31,11 +31,11 @@ namespace Obsalin
         {
             get
             {
-                return qw;
+                return _externalId;
             }
             set
             {
-                qw = value;
+                _externalId = value;
             }
         }
 
@@ -46,11 +46,11 @@ namespace Obsalin
         {
             get
             {
-                return qx;
+                return _height;
             }
             set
             {
-                qx = value;
+                _height = value;
             }
         }
 
@@ -61,11 +61,11 @@ namespace Obsalin
         {
             get
             {
-                return qy;
+                return _id;
             }
             set
             {
-                qy = value;
+                _id = value;
             }
         }
 
@@ -73,11 +73,11 @@ namespace Obsalin
         {
             get
             {
-                return qz;
+                return _url;
             }
             set
             {
-                qz = value;
+                _url = value;
             }
         }
     }
