@@ -23,7 +23,7 @@ namespace Obsalin
 
             PhoneFormat = global::Module1.SERT("", 1875953773);
             FilterPhoneInitial = global::Module1.SERT("尿", 808868872);
-            IsSaveOnlyHasPhone = !(true);
+            IsSaveOnlyHasPhone = false;
 
             IntervalListMin = 1;
             IntervalListMax = 5;
